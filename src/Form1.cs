@@ -602,9 +602,9 @@ namespace GPSAlbumViewer
               
                 lbViewCount.Text = (akt + 1).ToString() + "/" + files.Count.ToString();
 
-                // path + "\\" + name is the form every other handler uses to rebuild the current
-                // file's path, so files holds bare file names only.
-                Image img = new Bitmap(path + "\\" + files[akt].ToString());
+                // files holds bare file names only. GDI+ gets no mapping of "\\" paths under
+                // Mono, so the photo's path is joined with Path.Combine here.
+                Image img = new Bitmap(Path.Combine(path, files[akt].ToString()));
 
                 // Pictures smaller than the box in both directions are shown at 1:1 and centred.
                 // Anything larger is scaled down by Zoom.
