@@ -49,8 +49,9 @@ namespace GPSAlbumViewer
       
         
                                        
-            // Settings live in one XML file in the user's local application data folder.
-            configPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\GPSAlbumViewerConfig.xml";
+            // Settings live in one XML file in the user's local application data folder, which is
+            // made if it is missing.
+            configPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData, System.Environment.SpecialFolderOption.Create) + "\\GPSAlbumViewerConfig.xml";
             if (args.Length > 0)
             {
 
@@ -603,8 +604,10 @@ namespace GPSAlbumViewer
                 lbViewCount.Text = (akt + 1).ToString() + "/" + files.Count.ToString();
 
                 // files holds bare file names only. GDI+ gets no mapping of "\\" paths under
-                // Mono, so the photo's path is joined with Path.Combine here.
-                Image img = new Bitmap(Path.Combine(path, files[akt].ToString()));
+                // Mono, so the photo's path is joined with Path.Combine here. The decoded photo
+                // is copied into a 32-bit bitmap: libgdiplus crashes turning a 24-bit one (as a
+                // JPEG gives) once it has been drawn, as the tool handlers below do.
+                Image img = new Bitmap(new Bitmap(Path.Combine(path, files[akt].ToString())));
 
                 // Pictures smaller than the box in both directions are shown at 1:1 and centred.
                 // Anything larger is scaled down by Zoom.

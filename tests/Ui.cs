@@ -60,7 +60,9 @@ namespace GPSAlbumViewer.Tests
                     else if (queue.Count > 0 && !f.GetType().Name.EndsWith("Write") && !(f is GenericMaps))
                     {
                         seen.Add(f);
-                        queue.Dequeue()(f);
+                        // Run after the tick, so that the timer answers the dialogs it opens.
+                        Action<Form> handler = queue.Dequeue();
+                        f.BeginInvoke((Action)(() => handler(f)));
                     }
                 }
             };
@@ -84,9 +86,13 @@ namespace GPSAlbumViewer.Tests
             return dir;
         }
 
-        public static Form1 Open(string photo)
+        /// <summary>
+        /// Form1 started with the photo, keeping its settings in config (a new file by default).
+        /// </summary>
+        public static Form1 Open(string photo, string config = null)
         {
             Form1 form = new Form1(new[] { photo });
+            Set(form, "configPath", config ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml"));
             form.Show();
             return form;
         }
