@@ -51,7 +51,9 @@ namespace GPSAlbumViewer
                                        
             // Settings live in one XML file in the user's local application data folder, which is
             // made if it is missing.
-            configPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData, System.Environment.SpecialFolderOption.Create) + "\\GPSAlbumViewerConfig.xml";
+            string configFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
+            Directory.CreateDirectory(configFolder);
+            configPath = configFolder + "\\GPSAlbumViewerConfig.xml";
             if (args.Length > 0)
             {
 

@@ -94,6 +94,7 @@ namespace GPSAlbumViewer.Tests
             Form1 form = new Form1(new[] { photo });
             Set(form, "configPath", config ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml"));
             form.Show();
+            Application.DoEvents();
             return form;
         }
 
