@@ -588,6 +588,9 @@ namespace GPSAlbumViewer
            }
             else
             {
+                // brak danych EXIF: żadnych wierszy, także z poprzedniego zdjęcia
+                lvExif1.Items.Clear();
+                lvExif2.Items.Clear();
                 wbMaps.Visible = false;
                 pnNoGPS.Visible = true;
             }

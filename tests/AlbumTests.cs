@@ -115,6 +115,18 @@ namespace GPSAlbumViewer.Tests
         }
 
         [Test]
+        public void PhotoWithoutExifShowsNoRows()
+        {
+            string dir = Ui.Album("gps.jpg");
+            using (Bitmap plain = new Bitmap(8, 8)) plain.Save(Path.Combine(dir, "plain.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            form = Ui.Open(Path.Combine(dir, "gps.jpg"));
+
+            Ui.Click(form, "button3_Click");
+            Assert.AreEqual("2/2", Counter);
+            Assert.AreEqual(0, Ui.Get<ListView>(form, "lvExif1").Items.Count + Ui.Get<ListView>(form, "lvExif2").Items.Count);
+        }
+
+        [Test]
         public void MapFollowsGpsZoomAndType()
         {
             string dir = Ui.Album("gps.jpg", "nogps.jpg", "west.jpg");
