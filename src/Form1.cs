@@ -7,6 +7,7 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Xml;
 using System.Collections;
+using System.Globalization;
 
 
 namespace GPSAlbumViewer
@@ -527,7 +528,8 @@ namespace GPSAlbumViewer
                 // Each EXIF rational is Numerator/Denominator, for example 5217/100 = 52.17. A
                 // zero denominator would make the divisions below throw, and in that case the
                 // photo is treated as having no GPS data.
-                if (latitude[0].Denominator > 0 && latitude[1].Denominator > 0 && latitude[2].Denominator > 0)
+                if (latitude[0].Denominator > 0 && latitude[1].Denominator > 0 && latitude[2].Denominator > 0
+                    && longitude[0].Denominator > 0 && longitude[1].Denominator > 0 && longitude[2].Denominator > 0)
                 {
                     // wyznaczenie geotagów
                     decimal w1 = Utility.gpsDecimal(
@@ -569,7 +571,7 @@ namespace GPSAlbumViewer
                     wbMaps.Visible = false;
                     pnNoGPS.Visible = true;
 
-                    // Zero marks "no position". The zoom buttons test ww1 > 0 before redrawing.
+                    // Zero marks "no position". The zoom buttons test ww1 != 0 before redrawing.
                     ww1 = 0;
                     ww2 = 0;
 
@@ -612,7 +614,11 @@ namespace GPSAlbumViewer
                 // Mono, so the photo's path is joined with Path.Combine here. The decoded photo
                 // is copied into a 32-bit bitmap: libgdiplus crashes turning a 24-bit one (as a
                 // JPEG gives) once it has been drawn, as the tool handlers below do.
-                Image img = new Bitmap(new Bitmap(Path.Combine(path, files[akt].ToString())));
+                Image img;
+                using (Bitmap photo = new Bitmap(Path.Combine(path, files[akt].ToString())))
+                {
+                    img = new Bitmap(photo);
+                }
 
                 // Pictures smaller than the box in both directions are shown at 1:1 and centred.
                 // Anything larger is scaled down by Zoom.
@@ -626,6 +632,11 @@ namespace GPSAlbumViewer
                 }
 
  
+                // The previous picture is released before the new one takes its place.
+                if (pbImage.Image != null)
+                {
+                    pbImage.Image.Dispose();
+                }
                 pbImage.Image = img;
                 ViewMap(path + "\\" + files[akt].ToString());
 
@@ -678,9 +689,10 @@ namespace GPSAlbumViewer
                 // Any read or parse error leaves the default ConfigProg in place, so a missing
                 // file on first start is silent.
                 XmlSerializer serializer = new XmlSerializer(configProg.GetType());
-                StreamReader reader = new StreamReader(configPath);
-                configProg = (ConfigProg)serializer.Deserialize(reader);
-                reader.Close();
+                using (StreamReader reader = new StreamReader(configPath))
+                {
+                    configProg = (ConfigProg)serializer.Deserialize(reader);
+                }
             }
             catch { }
         }
@@ -754,8 +766,8 @@ namespace GPSAlbumViewer
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // The zoom is kept between 1 and 50, and it changes only while ww1 > 0.
-            if (ww1 > 0 && zoom > 1)
+            // The zoom is kept between 1 and 50, and it changes only while ww1 != 0.
+            if (ww1 != 0 && zoom > 1)
             {
                 zoom--;
                 ShowMap();
@@ -764,7 +776,7 @@ namespace GPSAlbumViewer
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            if (ww1 > 0 && zoom < 50)
+            if (ww1 != 0 && zoom < 50)
             {
                 zoom++;
                 ShowMap();
@@ -1107,7 +1119,7 @@ namespace GPSAlbumViewer
                 {
                     // wyznacz geotagi
 
-                    ExifHeader.GpsLocation gpsL = new ExifHeader.GpsLocation(Convert.ToDecimal(form.lat.Replace(".", ",")), Convert.ToDecimal(form.lon.Replace(".", ",")), Convert.ToDecimal(0));
+                    ExifHeader.GpsLocation gpsL = new ExifHeader.GpsLocation(Convert.ToDecimal(form.lat.Replace(",", "."), CultureInfo.InvariantCulture), Convert.ToDecimal(form.lon.Replace(",", "."), CultureInfo.InvariantCulture), Convert.ToDecimal(0));
 
                     img.Properties.Set(ExifTag.GPSLatitude,
                             (float)gpsL.lat.degree.numerator / (float)gpsL.lat.degree.denominator,
@@ -1119,7 +1131,7 @@ namespace GPSAlbumViewer
                     // The sign of the decimal value sets the hemisphere: a negative latitude gives
                     // S and a negative longitude gives W.
                     int i1 = 'N';
-                    if (Convert.ToDecimal(form.lat.Replace(".", ",")) < 0) i1 = 'S';
+                    if (Convert.ToDecimal(form.lat.Replace(",", "."), CultureInfo.InvariantCulture) < 0) i1 = 'S';
                     img.Properties.Set(ExifTag.GPSLatitudeRef, i1);
 
                     img.Properties.Set(ExifTag.GPSLongitude,
@@ -1129,7 +1141,7 @@ namespace GPSAlbumViewer
 
 
                     int i2 = 'E';
-                    if (Convert.ToDecimal(form.lon.Replace(".", ",")) < 0) i2 = 'W';
+                    if (Convert.ToDecimal(form.lon.Replace(",", "."), CultureInfo.InvariantCulture) < 0) i2 = 'W';
                     img.Properties.Set(ExifTag.GPSLongitudeRef, i2);
                     img.Properties.Set(ExifTag.GPSVersionID, "2.2.0.0");
                 }
@@ -1140,7 +1152,7 @@ namespace GPSAlbumViewer
                 // it.
                 if (form.pWysokosc != "")
                 {
-                    img.Properties.Set(ExifTag.GPSAltitude, System.Convert.ToSingle(form.pWysokosc));
+                    img.Properties.Set(ExifTag.GPSAltitude, System.Convert.ToSingle(form.pWysokosc, CultureInfo.InvariantCulture));
                 }
                 else
                 {

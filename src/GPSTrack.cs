@@ -26,7 +26,8 @@ namespace GPSAlbumViewer
             int currentSegmentId = 0;
             this.Clear();
 
-            // Parse the file node by node.
+            // Parse the file node by node; the reader is closed at the end or on an error.
+            using (reader)
             while (reader.Read())
             {
                 switch (reader.NodeType)

@@ -47,16 +47,19 @@ namespace GPSAlbumViewer
         }
         private void SaveJpeg(string pathW, System.Drawing.Image sImg, long quality)
         {
-            Bitmap dIm = new Bitmap(sImg);
-
-            System.Drawing.Imaging.EncoderParameter p = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
-            System.Drawing.Imaging.ImageCodecInfo jpegEI = getEncoderInfo("image/jpeg");
-            // With no JPEG encoder nothing is written and no error is raised.
-            if (jpegEI == null)
-                return;
-            EncoderParameters eps = new EncoderParameters(1);
-            eps.Param[0] = p;
-            dIm.Save(pathW, jpegEI, eps);
+            using (Bitmap dIm = new Bitmap(sImg))
+            {
+                System.Drawing.Imaging.EncoderParameter p = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
+                System.Drawing.Imaging.ImageCodecInfo jpegEI = getEncoderInfo("image/jpeg");
+                // With no JPEG encoder nothing is written and no error is raised.
+                if (jpegEI == null)
+                    return;
+                using (EncoderParameters eps = new EncoderParameters(1))
+                {
+                    eps.Param[0] = p;
+                    dIm.Save(pathW, jpegEI, eps);
+                }
+            }
         }
         // download images
         public Image DownloadImageFromUrl(string imageUrl)
@@ -70,13 +73,13 @@ namespace GPSAlbumViewer
                 // 30 s per request, so the four maps can block for up to two minutes.
                 webRequest.Timeout = 30000;
 
-                System.Net.WebResponse webResponse = webRequest.GetResponse();
+                // The response is closed also when its content is no picture.
+                using (System.Net.WebResponse webResponse = webRequest.GetResponse())
+                {
+                    System.IO.Stream stream = webResponse.GetResponseStream();
 
-                System.IO.Stream stream = webResponse.GetResponseStream();
-
-                image = System.Drawing.Image.FromStream(stream);
-
-                webResponse.Close();
+                    image = System.Drawing.Image.FromStream(stream);
+                }
 
             }
             catch (Exception ex)

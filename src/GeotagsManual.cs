@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -50,12 +51,12 @@ namespace GPSAlbumViewer
         static bool Poprawna(string text, decimal limit)
         {
             decimal value;
-            return text == "" || (decimal.TryParse(text.Replace(".", ","), out value) && Math.Abs(value) <= limit);
+            return text == "" || (decimal.TryParse(text.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out value) && Math.Abs(value) <= limit);
         }
 
         private void btZapisz_Click(object sender, EventArgs e)
         {
-            string wysokosc = tbWysokosc.Text.Trim().Replace(".", ",");
+            string wysokosc = tbWysokosc.Text.Trim().Replace(",", ".");
             if (!Poprawna(tbLat.Text.Trim(), 90))
             {
                 MessageBox.Show("Błędna szerokość geograficzna");

@@ -225,7 +225,12 @@ namespace GPSAlbumViewer
 						// track's first and last point.
 						if ((czas >= dataPocz) && (czas <= dataKon))
 						{
-							File.Copy(fImage, fGeo, true);
+							// Only the first track that rewrites the photo backs it up, so the
+							// backup keeps the original and not an earlier track's result.
+							if (!File.Exists(fGeo))
+							{
+								File.Copy(fImage, fGeo, true);
+							}
 
 							img.Save(fGeo2);
 							
@@ -272,7 +277,15 @@ namespace GPSAlbumViewer
 			for (int kt = 0; kt < files.Count; kt++)
 			{
 				gUdane[kt]	= 0;
-				Zapis(kt);
+				// A photo that can't be read or written is reported and skipped.
+				try
+				{
+					Zapis(kt);
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show("Błąd pliku " + files[kt] + ": " + ex.Message);
+				}
 				// Integer percent of files done; multiplying before dividing keeps it exact, e.g.
 				// 3 of 8 files gives 300/8 = 37. The last file always gives 100.
 				var bar		= 100 * (kt + 1) / files.Count;

@@ -133,7 +133,15 @@ namespace GPSAlbumViewer
 
             for (int t = 0; t < files.Count; t++)
             {
-                Zapis(t);
+                // A photo that can't be read or written is reported and skipped.
+                try
+                {
+                    Zapis(t);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Błąd pliku " + files[t] + ": " + ex.Message);
+                }
                 // Integer percentage of files done, e.g. 3 of 8 gives 37.
                 int proc = 100 * (t + 1) / files.Count;
 

@@ -146,6 +146,8 @@ namespace GPSAlbumViewer.Tests
             Ui.Click(form, "button3_Click");
             Assert.AreEqual(-33.5m, Ui.Get<decimal>(form, "ww1"));
             Assert.AreEqual(-70.25m, Ui.Get<decimal>(form, "ww2"));
+            Ui.Click(form, "toolStripButton1_Click");
+            Assert.AreEqual(11, Ui.Get<int>(form, "zoom"));
         }
 
         [Test]

@@ -100,11 +100,16 @@ namespace GPSAlbumViewer.Tests
             string dir = Ui.Album("nogps.jpg", "west.jpg");
             string gpx = Path.Combine(dir, "track.gpx");
             File.WriteAllText(gpx, Track);
+            string gpx2 = Path.Combine(dir, "track2.gpx");
+            File.WriteAllText(gpx2, Track.Replace("50.06", "50.5"));
+            File.WriteAllText(Path.Combine(dir, "broken.jpg"), "x");
             ListBox result = new ListBox();
 
-            Geotag(dir, result, gpx);
+            var messages = Geotag(dir, result, gpx, gpx2);
 
-            CollectionAssert.AreEqual(new[] { "nogps.jpg: brak pozycji", "west.jpg: ślad 1" }, result.Items);
+            Assert.AreEqual(1, messages.Count);
+            StringAssert.StartsWith("Błąd pliku broken.jpg: ", messages[0]);
+            CollectionAssert.AreEqual(new[] { "broken.jpg: brak pozycji", "nogps.jpg: brak pozycji", "west.jpg: ślad 2" }, result.Items);
             Assert.AreEqual("North", Ui.Tag(Path.Combine(dir, "west.jpg"), "GPSLatitudeRef").ToString());
             Assert.AreEqual(new DateTime(2024, 6, 1, 14, 0, 0), Ui.Tag(Path.Combine(dir, "west.jpg"), "DateTimeOriginal"));
             Assert.AreEqual("South", Ui.Tag(Path.Combine(dir, "backup/west.jpg"), "GPSLatitudeRef").ToString());
@@ -138,7 +143,7 @@ namespace GPSAlbumViewer.Tests
             form = Ui.Open(Path.Combine(dir, "gps.jpg"));
             var messages = Ui.Dialogs(() => Ui.Click(form, "reczneGeotagowanieToolStripMenuItem_Click"), f =>
             {
-                Assert.AreEqual("110,5", Text(f, "tbWysokosc"));
+                Assert.AreEqual(110.5m.ToString(), Text(f, "tbWysokosc"));
                 Assert.AreEqual(new DateTime(2024, 6, 1, 12, 0, 0), Ui.Get<DateTimePicker>(f, "dtpData").Value);
                 Type(f, "tbLat", lat);
                 Type(f, "tbLon", lon);
@@ -168,6 +173,20 @@ namespace GPSAlbumViewer.Tests
             Assert.AreEqual(-12.5m, Ui.Get<decimal>(form, "ww1"));
             Assert.AreEqual(45.25m, Ui.Get<decimal>(form, "ww2"));
             Assert.AreEqual("100,5 m", Row("Wysokość"));
+
+            // where numbers are written with a decimal point
+            form.Dispose();
+            dir = Ui.Album("gps.jpg");
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Manual(dir, "1,5", "-2.25", "7,5", out open);
+                Assert.AreEqual(1.5m, Ui.Get<decimal>(form, "ww1"));
+                Assert.AreEqual(-2.25m, Ui.Get<decimal>(form, "ww2"));
+                Assert.AreEqual("7.5 m", Row("Wysokość"));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         string Row(string name)
@@ -202,10 +221,10 @@ namespace GPSAlbumViewer.Tests
             Assert.IsNull(Ui.Tag(photo, "GPSAltitude"));
         }
 
-        void ShiftTime(string dir, bool onlyModel)
+        System.Collections.Generic.List<string> ShiftTime(string dir, bool onlyModel)
         {
             form = Ui.Open(Path.Combine(dir, "nogps.jpg"));
-            Ui.Dialogs(() => Ui.Click(form, "korektaCzasuZdjecToolStripMenuItem_Click"), f =>
+            return Ui.Dialogs(() => Ui.Click(form, "korektaCzasuZdjecToolStripMenuItem_Click"), f =>
             {
                 Assert.AreEqual("Data wykonania: 01.06.2024 13:30:00", Text(f, "lbData"));
                 Value(f, "nudGodziny", 2);
@@ -219,7 +238,10 @@ namespace GPSAlbumViewer.Tests
         public void TimeCorrectionShiftsEveryPhoto()
         {
             string dir = Ui.Album("gps.jpg", "nogps.jpg");
-            ShiftTime(dir, false);
+            File.WriteAllText(Path.Combine(dir, "broken.jpg"), "x");
+            var messages = ShiftTime(dir, false);
+            Assert.AreEqual(1, messages.Count);
+            StringAssert.StartsWith("Błąd pliku broken.jpg: ", messages[0]);
             Assert.AreEqual(new DateTime(2024, 6, 1, 13, 45, 0), Ui.Tag(Path.Combine(dir, "gps.jpg"), "DateTimeOriginal"));
             Assert.AreEqual(new DateTime(2024, 6, 1, 15, 15, 0), Ui.Tag(Path.Combine(dir, "nogps.jpg"), "DateTimeOriginal"));
         }

@@ -45,6 +45,7 @@ namespace GPSAlbumViewer.Tests
             List<string> messages = new List<string>();
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
+            Exception error = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
@@ -62,12 +63,22 @@ namespace GPSAlbumViewer.Tests
                         seen.Add(f);
                         // Run after the tick, so that the timer answers the dialogs it opens.
                         Action<Form> handler = queue.Dequeue();
-                        f.BeginInvoke((Action)(() => handler(f)));
+                        // An exception in it closes the dialogs left open and fails the test.
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try { handler(f); }
+                            catch (Exception e)
+                            {
+                                error = e;
+                                foreach (Form open in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList()) open.DialogResult = DialogResult.Cancel;
+                            }
+                        }));
                     }
                 }
             };
             timer.Start();
             try { action(); } finally { timer.Dispose(); }
+            if (error != null) throw new Exception(error.Message, error);
             return messages;
         }
 
