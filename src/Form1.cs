@@ -615,9 +615,18 @@ namespace GPSAlbumViewer
                 // is copied into a 32-bit bitmap: libgdiplus crashes turning a 24-bit one (as a
                 // JPEG gives) once it has been drawn, as the tool handlers below do.
                 Image img;
-                using (Bitmap photo = new Bitmap(Path.Combine(path, files[akt].ToString())))
+                try
                 {
-                    img = new Bitmap(photo);
+                    using (Bitmap photo = new Bitmap(Path.Combine(path, files[akt].ToString())))
+                    {
+                        img = new Bitmap(photo);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    // A file that is no readable picture is reported, and browsing goes on.
+                    MessageBox.Show("Błąd pliku " + files[akt] + ": " + ex.Message);
+                    return;
                 }
 
                 // Pictures smaller than the box in both directions are shown at 1:1 and centred.

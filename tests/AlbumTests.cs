@@ -84,6 +84,20 @@ namespace GPSAlbumViewer.Tests
         }
 
         [Test]
+        public void UnreadablePhotoIsReportedAndBrowsingGoesOn()
+        {
+            string dir = Ui.Album("gps.jpg", "nogps.jpg");
+            File.WriteAllText(Path.Combine(dir, "broken.jpg"), "x");
+            form = Ui.Open(Path.Combine(dir, "gps.jpg"));
+
+            var messages = Ui.Dialogs(() => Ui.Click(form, "button2_Click"));
+            Assert.AreEqual(1, messages.Count);
+            StringAssert.StartsWith("Błąd pliku broken.jpg: ", messages[0]);
+            Ui.Click(form, "button2_Click");
+            Assert.AreEqual("3/3", Counter);
+        }
+
+        [Test]
         public void SlideshowMovesOnAtTheSetPace()
         {
             string dir = Ui.Album("gps.jpg", "nogps.jpg");
