@@ -53,7 +53,7 @@ namespace GPSAlbumViewer
             form.pGodziny = (int)nudGodziny.Value;
             form.pMinuty = (int)nudMinuty.Value;
             form.pSekundy = (int)nudSekundy.Value;
-            form.apart = chModel.Checked ? model : "";
+            form.aparat = chModel.Checked ? model : "";
             form.ShowDialog();
             Close();
         }

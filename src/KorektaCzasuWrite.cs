@@ -22,7 +22,7 @@ namespace GPSAlbumViewer
         public string fGeo;
         public string fGeo2;
         public bool czyWykonana;
-        public string apart = "";
+        public string aparat = "";
 
         private System.ComponentModel.IContainer components;
 
@@ -78,26 +78,26 @@ namespace GPSAlbumViewer
             DateTime original = DateTime.Now;
 
 
-            bool zapi = true;
+            bool zapisz = true;
 
-            // A non-empty apart limits changes to photos whose Model equals it exactly; a missing
+            // A non-empty aparat limits changes to photos whose Model equals it exactly; a missing
             // Model skips the file.
-            if (apart != "")
+            if (aparat != "")
             {
-                zapi = false;
+                zapisz = false;
                 try
                 {
                     string m = GetParamExif(image, "Model").ToString();
 
-                    if (apart == m)
+                    if (aparat == m)
                     {
-                        zapi = true;
+                        zapisz = true;
                     }
                 }
                 catch { }
             }
 
-            if (zapi)
+            if (zapisz)
             {
                 try
                 {
@@ -143,9 +143,7 @@ namespace GPSAlbumViewer
                     MessageBox.Show("Błąd pliku " + files[t] + ": " + ex.Message);
                 }
                 // Integer percentage of files done, e.g. 3 of 8 gives 37.
-                int proc = 100 * (t + 1) / files.Count;
-
-                progress.Value = proc;
+                progress.Value = 100 * (t + 1) / files.Count;
                 progress.Refresh();
                 // Repaints by hand because the loop blocks the message pump.
                 this.Refresh();
