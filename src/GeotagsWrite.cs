@@ -143,7 +143,7 @@ namespace GPSAlbumViewer
 			fGeo		= path + "\\backup\\" + files[kt].ToString();
 			fGeo2		= path + "\\_tmp\\" + files[kt].ToString();
 
-			//j slecy ponowny zapis!
+			// jeśli ponowny zapis!
 			if (File.Exists(fGeo))
 			{
 				File.Delete(fGeo);
@@ -194,26 +194,24 @@ namespace GPSAlbumViewer
 						
 						gl = new ExifHeader.GpsLocation(ntp.mBefore.mLat, ntp.mBefore.mLon, ntp.mBefore.mEle);
 
-						img.Properties.Set(ExifTag.GPSAltitude			, (float)((float)gl.alt.numerator / (float)gl.alt.denominator));
+						img.Properties.Set(ExifTag.GPSAltitude			, (float)gl.alt.numerator / (float)gl.alt.denominator);
 						img.Properties.Remove(ExifTag.GPSAltitudeRef);
-						img.Properties.Set(ExifTag.GPSLatitude			, (float)((float)gl.lat.degree.numerator / (float)gl.lat.degree.denominator)
-																		, (float)((float)gl.lat.minute.numerator / (float)gl.lat.minute.denominator)
-																		, (float)((float)gl.lat.second.numerator / (float)gl.lat.second.denominator));
-						// 0x004E and 0x0053 are the character codes for 'N' and 'S'; 0x0045 and
-						// 0x0057 below are 'E' and 'W'.
-						r1 = 0x004E;
+						img.Properties.Set(ExifTag.GPSLatitude			, (float)gl.lat.degree.numerator / (float)gl.lat.degree.denominator
+																		, (float)gl.lat.minute.numerator / (float)gl.lat.minute.denominator
+																		, (float)gl.lat.second.numerator / (float)gl.lat.second.denominator);
+						r1 = 'N';
 						if (gl.latRef.ToString() == "SOUTH")
 						{
-							r1 = 0x0053;
+							r1 = 'S';
 						}
 						img.Properties.Set(ExifTag.GPSLatitudeRef		, r1);
-						img.Properties.Set(ExifTag.GPSLongitude			, (float)((float)gl.lon.degree.numerator / (float)gl.lon.degree.denominator)
-																		, (float)((float)gl.lon.minute.numerator / (float)gl.lon.minute.denominator)
-																		, (float)((float)gl.lon.second.numerator / (float)gl.lon.second.denominator));
-						r2 = 0x0045;
+						img.Properties.Set(ExifTag.GPSLongitude			, (float)gl.lon.degree.numerator / (float)gl.lon.degree.denominator
+																		, (float)gl.lon.minute.numerator / (float)gl.lon.minute.denominator
+																		, (float)gl.lon.second.numerator / (float)gl.lon.second.denominator);
+						r2 = 'E';
 						if (gl.lonRef.ToString() == "WEST")
 						{
-							r2 = 0x0057;
+							r2 = 'W';
 						}
 						img.Properties.Set(ExifTag.GPSLongitudeRef		, r2);
 						img.Properties.Set(ExifTag.GPSVersionID			, "2.2.0.0");
@@ -288,8 +286,7 @@ namespace GPSAlbumViewer
 				}
 				// Integer percent of files done; multiplying before dividing keeps it exact, e.g.
 				// 3 of 8 files gives 300/8 = 37. The last file always gives 100.
-				var bar		= 100 * (kt + 1) / files.Count;
-				progress.Value = bar;
+				progress.Value = 100 * (kt + 1) / files.Count;
 				progress.Refresh();
 				this.Refresh();
 			}
