@@ -58,8 +58,8 @@ namespace GPSAlbumViewer
                 if (Pozycja(Path.Combine(path, zdjecie.plik), out lat, out lon))
                 {
                     GenericMaps maps = new GenericMaps();
-                    maps.exifGeo1 = lat.ToString().Replace(',', '.');
-                    maps.exifGeo2 = lon.ToString().Replace(',', '.');
+                    maps.exifLat = lat.ToString().Replace(',', '.');
+                    maps.exifLon = lon.ToString().Replace(',', '.');
                     maps.mapName = Path.Combine(folder, Galeria.folderMap, (i + 1).ToString());
                     maps.ktZd = i;
                     maps.zoom = zoom;

@@ -37,8 +37,8 @@ namespace GPSAlbumViewer
         ConfigProg configProg = new ConfigProg();
         string configPath = "";
         ArrayList files;                        // lista plików
-        decimal ww1 = 0;
-        decimal ww2 = 0;
+        decimal gpsLat = 0;
+        decimal gpsLon = 0;
         int typMapy = 0;                        // 0 - ulice / 1 - satelita
         /// <summary>
         /// false while code changes cbFile.SelectedIndex, so the change handler does not react.
@@ -84,7 +84,6 @@ namespace GPSAlbumViewer
             int h = Screen.PrimaryScreen.Bounds.Height;
            
             pnBg.BackColor = System.Drawing.Color.FromArgb(190, System.Drawing.Color.Black);
-            Rectangle r = Screen.PrimaryScreen.Bounds;
             Bitmap bmp = new Bitmap(W,h,System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             Graphics g  = Graphics.FromImage(bmp);
             g.CopyFromScreen(Screen.PrimaryScreen.Bounds.X , Screen.PrimaryScreen.Bounds.Y, 0, 0, Screen.PrimaryScreen.Bounds.Size, CopyPixelOperation.SourceCopy);
@@ -320,8 +319,8 @@ namespace GPSAlbumViewer
         {
             // decimal.ToString uses the current culture, which may give "52,55". JavaScript needs
             // "52.55", so commas are swapped for dots.
-            wrLat = ww1.ToString().Replace(',', '.');
-            wrLon = ww2.ToString().Replace(',', '.');
+            wrLat = gpsLat.ToString().Replace(',', '.');
+            wrLon = gpsLon.ToString().Replace(',', '.');
 
             String sXHTML = "";
             sXHTML += "<!doctype  html><head><meta http-equiv='X-UA-Compatible' content='IE=11' /></head><body leftmargin=0 topmargin=0>";
@@ -446,40 +445,38 @@ namespace GPSAlbumViewer
                 Orientation orientation = Orientation.Normal;
                 exifDecoder = new ExifDecoder();
 
-                foreach (ExifProperty property1 in img.Properties.Values)
+                foreach (ExifProperty property in img.Properties.Values)
                 {
-                    ExifProperty tmp = property1;
-
-                    if (tmp.Name == "GPSLatitude")
+                    if (property.Name == "GPSLatitude")
                     {
-                        latitude = (MathEx.UFraction32[])tmp.Value;
+                        latitude = (MathEx.UFraction32[])property.Value;
 
                     }
-                    if (tmp.Name == "GPSLongitude")
+                    if (property.Name == "GPSLongitude")
                     {
-                        longitude = (MathEx.UFraction32[])tmp.Value;
+                        longitude = (MathEx.UFraction32[])property.Value;
                     }
-                    if (tmp.Name == "GPSLatitudeRef")
+                    if (property.Name == "GPSLatitudeRef")
                     {
-                        latPosition = tmp.Value.ToString();
+                        latPosition = property.Value.ToString();
                     }
-                    if (tmp.Name == "GPSLongitudeRef")
+                    if (property.Name == "GPSLongitudeRef")
                     {
-                        lonPosition = tmp.Value.ToString();
+                        lonPosition = property.Value.ToString();
                     }
 
-                    if (tmp.Name == "Orientation")
+                    if (property.Name == "Orientation")
                     {
-                        orientation = (Orientation)tmp.Value;
+                        orientation = (Orientation)property.Value;
                     }
 
                     // ogólna część 
-                    ExifDecoder.ExifOutData eod = exifDecoder.GetExifItem(tmp);
+                    ExifDecoder.ExifOutData eod = exifDecoder.GetExifItem(property);
                     if (eod.value != "")
                     {
                         ListViewItem item = new ListViewItem(eod.name);
                         item.SubItems.Add(eod.value);
-                        item.Tag = property1;
+                        item.Tag = property;
 
                         // ktv is -1 on the first call, and then rows go to lvExif2, the same as
                         // for ktv == 0.
@@ -532,23 +529,21 @@ namespace GPSAlbumViewer
                     && longitude[0].Denominator > 0 && longitude[1].Denominator > 0 && longitude[2].Denominator > 0)
                 {
                     // wyznaczenie geotagów
-                    decimal w1 = Utility.gpsDecimal(
+                    gpsLat = Utility.gpsDecimal(
                        Convert.ToDecimal(latitude[0].Numerator) / Convert.ToDecimal(latitude[0].Denominator),
                        Convert.ToDecimal(latitude[1].Numerator) / Convert.ToDecimal(latitude[1].Denominator),
                        Convert.ToDecimal(latitude[2].Numerator) / Convert.ToDecimal(latitude[2].Denominator),
                        latPosition);
 
 
-                    decimal w2 = Utility.gpsDecimal(
+                    gpsLon = Utility.gpsDecimal(
                        Convert.ToDecimal(longitude[0].Numerator) / Convert.ToDecimal(longitude[0].Denominator),
                        Convert.ToDecimal(longitude[1].Numerator) / Convert.ToDecimal(longitude[1].Denominator),
                        Convert.ToDecimal(longitude[2].Numerator) / Convert.ToDecimal(longitude[2].Denominator),
                        lonPosition);
                
-                    // ww1/ww2 keep the decoded position for ShowMap and for later map redraws on
-                    // zoom or map-type change.
-                    ww1 = w1;
-                    ww2 = w2;
+                    // gpsLat/gpsLon keep the decoded position for ShowMap and for later map redraws
+                    // on zoom or map-type change.
 
 
                         ShowMap();
@@ -571,9 +566,9 @@ namespace GPSAlbumViewer
                     wbMaps.Visible = false;
                     pnNoGPS.Visible = true;
 
-                    // Zero marks "no position". The zoom buttons test ww1 != 0 before redrawing.
-                    ww1 = 0;
-                    ww2 = 0;
+                    // Zero marks "no position". The zoom buttons test gpsLat != 0 before redrawing.
+                    gpsLat = 0;
+                    gpsLon = 0;
 
                   
                     toolStripButton1.Enabled = false;
@@ -775,8 +770,8 @@ namespace GPSAlbumViewer
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // The zoom is kept between 1 and 50, and it changes only while ww1 != 0.
-            if (ww1 != 0 && zoom > 1)
+            // The zoom is kept between 1 and 50, and it changes only while gpsLat != 0.
+            if (gpsLat != 0 && zoom > 1)
             {
                 zoom--;
                 ShowMap();
@@ -785,7 +780,7 @@ namespace GPSAlbumViewer
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            if (ww1 != 0 && zoom < 50)
+            if (gpsLat != 0 && zoom < 50)
             {
                 zoom++;
                 ShowMap();
@@ -923,33 +918,32 @@ namespace GPSAlbumViewer
 
             bool[] fbool = new bool[5];
 
-            foreach (ExifProperty property1 in img.Properties.Values)
+            foreach (ExifProperty property in img.Properties.Values)
             {
-                ExifProperty tmp = property1;
           
-                if (tmp.Name == "GPSLatitude")
+                if (property.Name == "GPSLatitude")
                 {
-                    latitude = (MathEx.UFraction32[])tmp.Value;
+                    latitude = (MathEx.UFraction32[])property.Value;
                     fbool[0] = true;
                 }
-                if (tmp.Name == "GPSLongitude")
+                if (property.Name == "GPSLongitude")
                 {
-                    longitude = (MathEx.UFraction32[])tmp.Value;
+                    longitude = (MathEx.UFraction32[])property.Value;
                     fbool[1] = true;
                 }
-                if (tmp.Name == "GPSLatitudeRef")
+                if (property.Name == "GPSLatitudeRef")
                 {
-                    latitudeRef = tmp.Value.ToString();
+                    latitudeRef = property.Value.ToString();
                     fbool[2] = true;
                 }
-                if (tmp.Name == "GPSLongitudeRef")
+                if (property.Name == "GPSLongitudeRef")
                 {
-                    longitudeRef = tmp.Value.ToString();
+                    longitudeRef = property.Value.ToString();
                     fbool[3] = true;
                 }
-                if (tmp.Name == "GPSAltitude")
+                if (property.Name == "GPSAltitude")
                 {
-                    altitude = tmp.Value.ToString();
+                    altitude = property.Value.ToString();
                     fbool[4] = true;
                     // GPSAltitude is read as text "num/den" and divided, so "1234/10" gives 123.4.
                     // Text without a '/' would fail on tmp2[1].
@@ -1128,7 +1122,7 @@ namespace GPSAlbumViewer
                 {
                     // wyznacz geotagi
 
-                    ExifHeader.GpsLocation gpsL = new ExifHeader.GpsLocation(Convert.ToDecimal(form.lat.Replace(",", "."), CultureInfo.InvariantCulture), Convert.ToDecimal(form.lon.Replace(",", "."), CultureInfo.InvariantCulture), Convert.ToDecimal(0));
+                    ExifHeader.GpsLocation gpsL = new ExifHeader.GpsLocation(Convert.ToDecimal(form.lat.Replace(",", "."), CultureInfo.InvariantCulture), Convert.ToDecimal(form.lon.Replace(",", "."), CultureInfo.InvariantCulture), 0);
 
                     img.Properties.Set(ExifTag.GPSLatitude,
                             (float)gpsL.lat.degree.numerator / (float)gpsL.lat.degree.denominator,

@@ -13,8 +13,8 @@ namespace GPSAlbumViewer
     {
         #region Zmienne
         
-        public string exifGeo1; // szerokosc  
-        public string exifGeo2; // dlugosc   
+        public string exifLat; // szerokosc  
+        public string exifLon; // dlugosc   
         public string mapName;
         public int ktZd;
         public decimal zoom;
@@ -98,7 +98,7 @@ namespace GPSAlbumViewer
             // Convert.ToInt32 rounds zoom to the nearest even number on a tie, so 14.5 gives 14
             // and 15.5 gives 16.
             urlToGoogleMapsPicture = "http://maps.googleapis.com/maps/api/staticmap?center="
-                + exifGeo1.ToString().Replace(",", ".") + "," + exifGeo2.ToString().Replace(",", ".")
+                + exifLat.Replace(",", ".") + "," + exifLon.Replace(",", ".")
                 + "&zoom=" + Convert.ToInt32(zoom).ToString() + "&size=640x640"
                 + "&sensor=false&maptype=" + typ;
 

@@ -146,7 +146,7 @@ namespace GPSAlbumViewer.Tests
             string dir = Ui.Album("gps.jpg", "nogps.jpg", "west.jpg");
             form = Ui.Open(Path.Combine(dir, "gps.jpg"));
 
-            Assert.AreEqual(52.2297m, Math.Round(Ui.Get<decimal>(form, "ww1"), 4));
+            Assert.AreEqual(52.2297m, Math.Round(Ui.Get<decimal>(form, "gpsLat"), 4));
             Assert.IsTrue(Ui.Get<WebBrowser>(form, "wbMaps").Visible);
             Ui.Click(form, "toolStripButton2_Click");
             Ui.Click(form, "toolStripButton4_Click");
@@ -158,8 +158,8 @@ namespace GPSAlbumViewer.Tests
             Assert.IsFalse(Ui.Get<WebBrowser>(form, "wbMaps").Visible);
 
             Ui.Click(form, "button3_Click");
-            Assert.AreEqual(-33.5m, Ui.Get<decimal>(form, "ww1"));
-            Assert.AreEqual(-70.25m, Ui.Get<decimal>(form, "ww2"));
+            Assert.AreEqual(-33.5m, Ui.Get<decimal>(form, "gpsLat"));
+            Assert.AreEqual(-70.25m, Ui.Get<decimal>(form, "gpsLon"));
             Ui.Click(form, "toolStripButton1_Click");
             Assert.AreEqual(11, Ui.Get<int>(form, "zoom"));
         }
@@ -180,7 +180,7 @@ namespace GPSAlbumViewer.Tests
             Assert.AreEqual(20.0, (double)alt.Numerator / alt.Denominator);
             Assert.AreEqual("D750", Ui.Tag(target, "Model"));
             Assert.IsTrue(File.Exists(Path.Combine(dir, "backup/nogps.jpg")));
-            Assert.AreEqual(-33.5m, Ui.Get<decimal>(form, "ww1"));
+            Assert.AreEqual(-33.5m, Ui.Get<decimal>(form, "gpsLat"));
         }
 
         [Test]

@@ -170,8 +170,8 @@ namespace GPSAlbumViewer.Tests
             Assert.AreEqual("South", Ui.Tag(photo, "GPSLatitudeRef").ToString());
             Assert.AreEqual(new DateTime(2020, 1, 2, 3, 4, 5), Ui.Tag(photo, "DateTimeOriginal"));
             Assert.IsTrue(File.Exists(Path.Combine(dir, "backup/gps.jpg")));
-            Assert.AreEqual(-12.5m, Ui.Get<decimal>(form, "ww1"));
-            Assert.AreEqual(45.25m, Ui.Get<decimal>(form, "ww2"));
+            Assert.AreEqual(-12.5m, Ui.Get<decimal>(form, "gpsLat"));
+            Assert.AreEqual(45.25m, Ui.Get<decimal>(form, "gpsLon"));
             Assert.AreEqual("100,5 m", Row("Wysokość"));
 
             // where numbers are written with a decimal point
@@ -182,8 +182,8 @@ namespace GPSAlbumViewer.Tests
             try
             {
                 Manual(dir, "1,5", "-2.25", "7,5", out open);
-                Assert.AreEqual(1.5m, Ui.Get<decimal>(form, "ww1"));
-                Assert.AreEqual(-2.25m, Ui.Get<decimal>(form, "ww2"));
+                Assert.AreEqual(1.5m, Ui.Get<decimal>(form, "gpsLat"));
+                Assert.AreEqual(-2.25m, Ui.Get<decimal>(form, "gpsLon"));
                 Assert.AreEqual("7.5 m", Row("Wysokość"));
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
@@ -216,7 +216,7 @@ namespace GPSAlbumViewer.Tests
             form.Dispose();
 
             Manual(dir, "", "", "", out open);
-            Assert.AreEqual(52.2297m, Math.Round(Ui.Get<decimal>(form, "ww1"), 4));
+            Assert.AreEqual(52.2297m, Math.Round(Ui.Get<decimal>(form, "gpsLat"), 4));
             Assert.AreEqual(new DateTime(2020, 1, 2, 3, 4, 5), Ui.Tag(photo, "DateTimeOriginal"));
             Assert.IsNull(Ui.Tag(photo, "GPSAltitude"));
         }
